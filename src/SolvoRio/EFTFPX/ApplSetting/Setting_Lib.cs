@@ -8,6 +8,7 @@ using CoreLab.MySql;
 using System.Data.OleDb;
 using System.Configuration;
 using System.Data.Common;
+using SolvoRio.EFTFPX.TableCenter;
 
 namespace SolvoRio.EFTFPX.ApplSetting
 {
@@ -221,6 +222,27 @@ namespace SolvoRio.EFTFPX.ApplSetting
     public class EFTPara
     {
         public EFTPara() { }
+
+        /// <summary>
+        /// Appv_URL comes from APRV_URL of the first EFTPara row. With no row the defaults of
+        /// EFT_TableInfo.Init_EFTPara stay.
+        /// </summary>
+        public EFT_TableInfo.EFTPara_Value Get_EFTPara(SolvoRio.Library.DBComponents.DBMethods DBConnect)
+        {
+            EFT_TableInfo.EFTPara_Value EFTPara_Value = EFT_TableInfo.Init_EFTPara();
+            DataSet ds = new DataSet();
+            try
+            {
+                DBConnect.GetTableRecords(TableName.EFTPara, "Select * from " + TableName.EFTPara, ref ds);
+                if (ds.Tables[TableName.EFTPara].Rows.Count > 0)
+                    EFTPara_Value.Appv_URL = ds.Tables[TableName.EFTPara].Rows[0]["APRV_URL"].ToString();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Source + "\n" + ex.Message, "Get EFT Parameter");
+            }
+            return EFTPara_Value;
+        }
 
         public static string Branch = "";
         public static string Sys_Id = "";

@@ -11,6 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout;
 using DevExpress.Utils;
+using SolvoRio.EFTFPX.ApplSetting;
 
 namespace SolvoRio.EFTFPX.TableCenter
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SolvoRio.Library.DBComponents;
-using SolvoRio.Library.Resources;
-using SolvoRio.StandardFormTable;
 
 namespace SolvoRio.EFTFPX.TableCenter
 {

@@ -18,7 +18,7 @@ namespace SolvoRio.EFTFPX.TableCenter
     using CoreLab.MySql;
 
     using SolvoRio.Library.DBComponents;
-    using DBValueClass;
+    using SolvoRio.EFTFPX.ApplSetting;
     using global::EFTFPX.TableCenter.Properties;
 
     using System.Collections.Generic;
@@ -737,7 +737,7 @@ namespace SolvoRio.EFTFPX.TableCenter
         /// <summary>
         /// This field is static, so every instance of the form shares one connection holder.
         /// </summary>
-        static DBConnect DBConnect = new DBConnect();
+        static DBMethods DBConnect = new DBMethods();
         /// <summary>
         /// This is a single-slot array holding the row handle of the currently ticked row. It
         /// starts at 0.
@@ -1330,7 +1330,7 @@ namespace SolvoRio.EFTFPX.TableCenter
                 SetSQLCommand_TableRow();
                 // Only the MSSQL and ACCESS adapters are given commands by SetSQLCommand_TableRow.
                 // Any other DBType reaches no Update call.
-                switch (DBPara.DBType)
+                switch (ApplPara.DBType)
                 {
                     case "MSSQL":
                         this.MSSQL_DBAdapter.Update(DBDataset, TableName.Receiver);
@@ -1393,7 +1393,7 @@ namespace SolvoRio.EFTFPX.TableCenter
         private void SetSQLCommand_TableRow()
         {
             this.FormatCommandString();
-            switch (DBPara.DBType)
+            switch (ApplPara.DBType)
             {
                 case "MSSQL":
                     SqlCommand cmd_Insert, cmd_Update, cmd_Delete;
