@@ -740,13 +740,13 @@ namespace SolvoRio.EFTFPX.TableCenter
         static DBMethods DBConnect = new DBMethods();
         /// <summary>
         /// This is a single-slot array holding the row handle of the currently ticked row. It
-        /// starts at 0.
+        /// starts at 0, and goes back to 0 once the ticked rows are deleted.
         /// </summary>
         int[] mPointer = new int[1];
         DataSet DBDataset = new DataSet();
         /// <summary>
-        /// Switches to "EDIT" in btnEdit_Click. It decides whether saving inserts a new row or
-        /// updates the matching CODE row.
+        /// Switches to "EDIT" in btnEdit_Click and back to "NEW" in btnNew_Click. It decides
+        /// whether saving inserts a new row or updates the matching CODE row.
         /// </summary>
         String FormEntryMode = "NEW";
         string DBTableName = TableName.Receiver;
@@ -806,6 +806,8 @@ namespace SolvoRio.EFTFPX.TableCenter
         {
             this.SetButtonONoff(false);
             this.groupReceiverInput.Enabled = true;
+            FormEntryMode = "NEW";
+            this.txtReceiver.Enabled = true;
             this.InitInputFields();
             this.txtReceiver.Focus();
         }
@@ -1074,7 +1076,7 @@ namespace SolvoRio.EFTFPX.TableCenter
                     bReturn = true;
                     CheckNotEmpty(this.txtName);
                     this.txtName.Focus();
-                    MessageBox.Show("Bank Name is Mandatory", "Input Fields");
+                    MessageBox.Show("Full Name is Mandatory", "Input Fields");
                     return bReturn;
                 }
 
@@ -1286,6 +1288,7 @@ namespace SolvoRio.EFTFPX.TableCenter
             {
                 return;
             }
+            mPointer[0] = 0;
 
             MessageBox.Show("Delete successfully.", "Delete");
         }
@@ -1328,7 +1331,7 @@ namespace SolvoRio.EFTFPX.TableCenter
                 // The commands and their parameters are rebuilt on every save or delete, so each
                 // call uses the current connection objects from DBConnect.
                 SetSQLCommand_TableRow();
-                // Only the MSSQL and ACCESS adapters are given commands by SetSQLCommand_TableRow.
+                // The MSSQL, MYSQL and ACCESS adapters are given commands by SetSQLCommand_TableRow.
                 // Any other DBType reaches no Update call.
                 switch (ApplPara.DBType)
                 {
@@ -1336,6 +1339,7 @@ namespace SolvoRio.EFTFPX.TableCenter
                         this.MSSQL_DBAdapter.Update(DBDataset, TableName.Receiver);
                         break;
                     case "MYSQL":
+                        this.MySQL_DBAdapter.Update(DBDataset, TableName.Receiver);
                         break;
                     case "ACCESS":
                         this.Access_DBAdapter.Update(DBDataset, TableName.Receiver);
@@ -1410,6 +1414,21 @@ namespace SolvoRio.EFTFPX.TableCenter
                     this.SetCommandParameter_TableColumn(ref cmd_Delete);
                     this.MSSQL_DBAdapter.DeleteCommand = cmd_Delete;
                     break;
+                case "MYSQL":
+                    MySqlCommand MySQLcmd_Insert, MySQLcmd_Update, MySQLcmd_Delete;
+                    MySQLcmd_Insert = new MySqlCommand();
+                    MySQLcmd_Insert.CommandText = this.DBCommand_String.InsertString;
+                    this.SetCommandParameter_TableColumn(ref MySQLcmd_Insert);
+                    this.MySQL_DBAdapter.InsertCommand = MySQLcmd_Insert;
+                    MySQLcmd_Update = new MySqlCommand();
+                    MySQLcmd_Update.CommandText = this.DBCommand_String.UpdateString;
+                    this.SetCommandParameter_TableColumn(ref MySQLcmd_Update);
+                    this.MySQL_DBAdapter.UpdateCommand = MySQLcmd_Update;
+                    MySQLcmd_Delete = new MySqlCommand();
+                    MySQLcmd_Delete.CommandText = this.DBCommand_String.DeleteString;
+                    this.SetCommandParameter_TableColumn(ref MySQLcmd_Delete);
+                    this.MySQL_DBAdapter.DeleteCommand = MySQLcmd_Delete;
+                    break;
                 case "ACCESS":
                     OleDbCommand OLEcmd_Insert, OLEcmd_Update, OLEcmd_Delete;
                     OLEcmd_Insert = new OleDbCommand();
@@ -1456,6 +1475,27 @@ namespace SolvoRio.EFTFPX.TableCenter
             // this form.
             cmd.Parameters.Add(new SqlParameter("@OriginalCODE", SqlDbType.Char, 10, "CODE"));
 
+        }
+        private void SetCommandParameter_TableColumn(ref MySqlCommand cmd)
+        {
+            cmd.Parameters.Clear();
+            cmd.Connection = DBConnect.MySQLConnection;
+            cmd.CommandType = CommandType.Text;
+            cmd.Parameters.Add(new MySqlParameter("@CODE", MySqlType.Char, 8, "CODE"));
+            cmd.Parameters.Add(new MySqlParameter("@NAME", MySqlType.Char, 35, "NAME"));
+            cmd.Parameters.Add(new MySqlParameter("@ADDRESS1", MySqlType.Char, 35, "ADDRESS1"));
+            cmd.Parameters.Add(new MySqlParameter("@ADDRESS2", MySqlType.Char, 35, "ADDRESS2"));
+            cmd.Parameters.Add(new MySqlParameter("@ADDRESS3", MySqlType.Char, 35, "ADDRESS3"));
+            cmd.Parameters.Add(new MySqlParameter("@CONTACT", MySqlType.Char, 35, "CONTACT"));
+            cmd.Parameters.Add(new MySqlParameter("@TEL_NO", MySqlType.Char, 14, "TEL_NO"));
+            cmd.Parameters.Add(new MySqlParameter("@FAX_NO", MySqlType.Char, 14, "FAX_NO"));
+            cmd.Parameters.Add(new MySqlParameter("@BANK_NAME", MySqlType.Char, 35, "BANK_NAME"));
+            cmd.Parameters.Add(new MySqlParameter("@BANK_PLACE", MySqlType.Char, 35, "BANK_PLACE"));
+            cmd.Parameters.Add(new MySqlParameter("@BRANCH_NO", MySqlType.Char, 17, "BRANCH_NO"));
+            cmd.Parameters.Add(new MySqlParameter("@BANK_ACCT", MySqlType.Char, 17, "BANK_ACCT"));
+            cmd.Parameters.Add(new MySqlParameter("@EDI_NO", MySqlType.Char, 17, "EDI_NO"));
+            cmd.Parameters.Add(new MySqlParameter("@CTRL_CODE", MySqlType.Char, 3, "CTRL_CODE"));
+            cmd.Parameters.Add(new MySqlParameter("@OriginalCODE", MySqlType.Char, 10, "CODE"));
         }
         private void SetCommandParameter_TableColumn(ref OleDbCommand cmd)
         {
