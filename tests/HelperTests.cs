@@ -33,8 +33,7 @@ namespace Tests
 			Db.Exec("INSERT INTO EFTPara (BRANCH, APRV_URL) VALUES (@p0, @p1)", "HQ", "http://127.0.0.1/approve");
 			Ui.Start(new[] { "Browser" }, form =>
 			{
-				Assert.Equal(1, Tabs(form).TabPages.Count);
-				TabPage page = Tabs(form).TabPages[0];
+				TabPage page = (TabPage)Assert.Single(Tabs(form).TabPages);
 				Assert.Equal("http://127.0.0.1/approve", page.Text);
 				Assert.IsType<WebBrowser>(Assert.Single(page.Controls));
 			});
@@ -47,8 +46,7 @@ namespace Tests
 			Db.Exec("DELETE FROM EFTPara");
 			Ui.Start(new[] { "Browser" }, form =>
 			{
-				Assert.Equal(1, Tabs(form).TabPages.Count);
-				Assert.Equal("New Page", Tabs(form).TabPages[0].Text);
+				Assert.Equal("New Page", ((TabPage)Assert.Single(Tabs(form).TabPages)).Text);
 			});
 		}
 
