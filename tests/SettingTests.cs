@@ -22,6 +22,41 @@ namespace Tests
 			Assert.False(setting.K2);
 		}
 
+		/// <summary>
+		/// Builds a SettingLib in a new domain whose settings, running and read as EFT.exe.config,
+		/// are xml; returns its SysKey, SMKDBType and DBType.
+		/// </summary>
+		static string[] ReadSettings(string xml)
+		{
+			string config = AppDomain.CurrentDomain.BaseDirectory + "EFT.exe.config";
+			string shipped = File.ReadAllText(config);
+			File.WriteAllText(config, xml);
+			AppDomain domain = AppDomain.CreateDomain("Settings", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+			try
+			{
+				domain.DoCallBack(ReadSettingLib);
+				return (string[])domain.GetData("Read");
+			}
+			finally
+			{
+				AppDomain.Unload(domain);
+				File.WriteAllText(config, shipped);
+			}
+		}
+
+		static void ReadSettingLib()
+		{
+			SettingLib setting = new SettingLib();
+			AppDomain.CurrentDomain.SetData("Read", new[] { setting.SysKey, setting.SMKDBType, setting.DBType });
+		}
+
+		[Fact]
+		public void SettingLibTakesShortSysKeyAndDefaultsWithoutAppSettings()
+		{
+			Assert.Equal(new[] { "CD", "MSSQL", "MYSQL" }, ReadSettings("<configuration><appSettings><add key=\"SysKey\" value=\"CD\" /><add key=\"SqlConnection\" value=\"MYSQL\" /></appSettings></configuration>"));
+			Assert.Equal(new[] { "CD", "MSSQL", "MSSQL" }, ReadSettings("<configuration></configuration>"));
+		}
+
 		[Fact]
 		public void SysSettingReadsShippedKeys()
 		{

@@ -51,11 +51,10 @@ namespace SolvoRio.EFTFPX.ApplSetting
         /// </summary>
         public SettingLib()
         {
-			// Substring(0,5) needs at least five characters, so a shorter SysKey throws
-			// ArgumentOutOfRangeException.
+			// SysKey is the first five characters; a shorter value is taken whole.
 			bool exists = IsKeyExist("appSettings", "SysKey");
 			if(exists == true)
-				_SysKey = System.Configuration.ConfigurationManager.AppSettings["SysKey"].Substring(0,5).Trim();
+				_SysKey = System.Configuration.ConfigurationManager.AppSettings["SysKey"].PadRight(5).Substring(0,5).Trim();
 
 
 			// A flag is true only for the exact value "1". Values such as "true", "Y" or " 1"
@@ -139,9 +138,8 @@ namespace SolvoRio.EFTFPX.ApplSetting
 
 		/// <summary>
 		/// Reloads EFT.exe.config from the application base directory on every call, so a missing
-		/// file throws. The section must exist, or SelectSingleNode on null throws instead of
-		/// returning false. The entry sits inside a double-quoted XPath literal, so it must not
-		/// contain a double quote.
+		/// file throws. A missing section returns false. The entry sits inside a double-quoted
+		/// XPath literal, so it must not contain a double quote.
 		/// </summary>
 		private bool IsKeyExist(string section, string entry) 
 		{
@@ -158,6 +156,8 @@ namespace SolvoRio.EFTFPX.ApplSetting
 			bool retu = true;
 			
 			node = parent.SelectSingleNode(section);
+			if (node == null)
+				return false;
 			
 			XmlNode child = node.SelectSingleNode("add[@key=\"" + entry + "\"]");
 			if (child == null)
