@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Xunit;
@@ -129,6 +130,28 @@ namespace Tests
 				Assert.Empty(Ui.Click(form, "btnSave"));
 				Assert.Equal(1, Row("N3").Rows.Count);
 				Assert.Equal("Renamed", Row("A2").Rows[0]["NAME"]);
+			}
+		}
+
+		[Fact]
+		public void SortedGridTicksAndEditsTheRowsShown()
+		{
+			Db.Receivers("A1", "A2", "A3");
+			using (Form form = Ui.OpenReceiver())
+			{
+				DataGridView grid = Ui.Grid(form);
+				grid.Sort(grid.Columns["Code"], ListSortDirection.Descending);
+				Ui.ClickCell(form, 2, "Select");
+				Ui.ClickCell(form, 0, "Select");
+				Assert.Equal(1, Ticked(grid));
+				Assert.Equal(true, ((DataRowView)grid.Rows[0].DataBoundItem)["SELECT"]);
+
+				Ui.Click(form, "btnEdit");
+				Assert.Equal("A3", Ui.Find<Control>(form, "txtReceiver").Text);
+				Ui.Fill(form, "txtName", "Renamed");
+				Assert.Empty(Ui.Click(form, "btnSave"));
+				Assert.Equal("Renamed", Row("A3").Rows[0]["NAME"]);
+				Assert.Equal(0, Ticked(grid));
 			}
 		}
 

@@ -833,7 +833,10 @@ namespace SolvoRio.EFTFPX.TableCenter
             // always returns false.
             if (CheckRecordExist() == false)
             {
-                this.SaveReceiverTableRow();
+                if (this.SaveReceiverTableRow() == false)
+                {
+                    return;
+                }
                 this.InitInputFields();
                 this.SetButtonONoff(true);
                 this.groupReceiverInput.Enabled = false;
@@ -842,8 +845,11 @@ namespace SolvoRio.EFTFPX.TableCenter
                 // next Edit or Delete needs a fresh selection.
                 if (FormEntryMode == "EDIT")
                 {
-                    dr = DBDataset.Tables[TableName.Receiver].Rows[mPointer[0]];
-                    dr["SELECT"] = false;
+                    dr = gridView1.GetDataRow(mPointer[0]);
+                    if (dr != null)
+                    {
+                        dr["SELECT"] = false;
+                    }
                     gridView1.FocusedRowHandle = mPointer[0];
                 }
             }
@@ -944,7 +950,7 @@ namespace SolvoRio.EFTFPX.TableCenter
         }
 
         /// <summary>
-        /// Returns false only when an exception is caught.
+        /// Returns false when the table update fails or an exception is caught.
         /// </summary>
         private bool SaveReceiverTableRow()
         {
@@ -975,6 +981,7 @@ namespace SolvoRio.EFTFPX.TableCenter
                 if (UpdateDBTypeTable() == false)
                 {
                     lreturn = false;
+                    return lreturn;
                 }
                 lreturn = true;
             }
@@ -1464,11 +1471,11 @@ namespace SolvoRio.EFTFPX.TableCenter
             cmd.Parameters.Add(new SqlParameter("@CONTACT", SqlDbType.Char, 35, "CONTACT"));
             cmd.Parameters.Add(new SqlParameter("@TEL_NO", SqlDbType.Char, 14, "TEL_NO"));
             cmd.Parameters.Add(new SqlParameter("@FAX_NO", SqlDbType.Char, 14, "FAX_NO"));
-            cmd.Parameters.Add(new SqlParameter("@BANK_NAME", SqlDbType.Char, 35, "BANK_NAME"));
-            cmd.Parameters.Add(new SqlParameter("@BANK_PLACE", SqlDbType.Char, 35, "BANK_PLACE"));
+            cmd.Parameters.Add(new SqlParameter("@BANK_NAME", SqlDbType.Char, 70, "BANK_NAME"));
+            cmd.Parameters.Add(new SqlParameter("@BANK_PLACE", SqlDbType.Char, 70, "BANK_PLACE"));
             cmd.Parameters.Add(new SqlParameter("@BRANCH_NO", SqlDbType.Char, 17, "BRANCH_NO"));
             cmd.Parameters.Add(new SqlParameter("@BANK_ACCT", SqlDbType.Char, 17, "BANK_ACCT"));
-            cmd.Parameters.Add(new SqlParameter("@EDI_NO", SqlDbType.Char, 17, "EDI_NO"));
+            cmd.Parameters.Add(new SqlParameter("@EDI_NO", SqlDbType.Char, 35, "EDI_NO"));
             cmd.Parameters.Add(new SqlParameter("@CTRL_CODE", SqlDbType.Char, 3, "CTRL_CODE"));
             // @OriginalCODE is sourced from the CODE column so UPDATE and DELETE find the row by
             // its code. The code box is disabled in edit mode, so the code is not changed through
@@ -1489,11 +1496,11 @@ namespace SolvoRio.EFTFPX.TableCenter
             cmd.Parameters.Add(new MySqlParameter("@CONTACT", MySqlType.Char, 35, "CONTACT"));
             cmd.Parameters.Add(new MySqlParameter("@TEL_NO", MySqlType.Char, 14, "TEL_NO"));
             cmd.Parameters.Add(new MySqlParameter("@FAX_NO", MySqlType.Char, 14, "FAX_NO"));
-            cmd.Parameters.Add(new MySqlParameter("@BANK_NAME", MySqlType.Char, 35, "BANK_NAME"));
-            cmd.Parameters.Add(new MySqlParameter("@BANK_PLACE", MySqlType.Char, 35, "BANK_PLACE"));
+            cmd.Parameters.Add(new MySqlParameter("@BANK_NAME", MySqlType.Char, 70, "BANK_NAME"));
+            cmd.Parameters.Add(new MySqlParameter("@BANK_PLACE", MySqlType.Char, 70, "BANK_PLACE"));
             cmd.Parameters.Add(new MySqlParameter("@BRANCH_NO", MySqlType.Char, 17, "BRANCH_NO"));
             cmd.Parameters.Add(new MySqlParameter("@BANK_ACCT", MySqlType.Char, 17, "BANK_ACCT"));
-            cmd.Parameters.Add(new MySqlParameter("@EDI_NO", MySqlType.Char, 17, "EDI_NO"));
+            cmd.Parameters.Add(new MySqlParameter("@EDI_NO", MySqlType.Char, 35, "EDI_NO"));
             cmd.Parameters.Add(new MySqlParameter("@CTRL_CODE", MySqlType.Char, 3, "CTRL_CODE"));
             cmd.Parameters.Add(new MySqlParameter("@OriginalCODE", MySqlType.Char, 10, "CODE"));
         }
@@ -1510,11 +1517,11 @@ namespace SolvoRio.EFTFPX.TableCenter
             cmd.Parameters.Add(new OleDbParameter("@CONTACT", OleDbType.Char, 35, "CONTACT"));
             cmd.Parameters.Add(new OleDbParameter("@TEL_NO", OleDbType.Char, 14, "TEL_NO"));
             cmd.Parameters.Add(new OleDbParameter("@FAX_NO", OleDbType.Char, 14, "FAX_NO"));
-            cmd.Parameters.Add(new OleDbParameter("@BANK_NAME", OleDbType.Char, 35, "BANK_NAME"));
-            cmd.Parameters.Add(new OleDbParameter("@BANK_PLACE", OleDbType.Char, 35, "BANK_PLACE"));
+            cmd.Parameters.Add(new OleDbParameter("@BANK_NAME", OleDbType.Char, 70, "BANK_NAME"));
+            cmd.Parameters.Add(new OleDbParameter("@BANK_PLACE", OleDbType.Char, 70, "BANK_PLACE"));
             cmd.Parameters.Add(new OleDbParameter("@BRANCH_NO", OleDbType.Char, 17, "BRANCH_NO"));
             cmd.Parameters.Add(new OleDbParameter("@BANK_ACCT", OleDbType.Char, 17, "BANK_ACCT"));
-            cmd.Parameters.Add(new OleDbParameter("@EDI_NO", OleDbType.Char, 17, "EDI_NO"));
+            cmd.Parameters.Add(new OleDbParameter("@EDI_NO", OleDbType.Char, 35, "EDI_NO"));
             cmd.Parameters.Add(new OleDbParameter("@CTRL_CODE", OleDbType.Char, 3, "CTRL_CODE"));
             // OLE DB binds parameters by position, not by name. The order added here must follow
             // the order of the "?"/@ placeholders in the INSERT and UPDATE text, with
@@ -1645,6 +1652,10 @@ namespace SolvoRio.EFTFPX.TableCenter
             DataRow dr;
 
             iRowHandle = Convert.ToInt32(gridView1.FocusedRowHandle);
+            if (iRowHandle < 0)
+            {
+                return;
+            }
 
             // mPointer keeps the row handle of the last ticked row. Unticking that row before
             // recording the new one keeps at most one SELECT box checked. Edit and Delete depend
@@ -1653,10 +1664,13 @@ namespace SolvoRio.EFTFPX.TableCenter
             {
                 if (mPointer[0] != iRowHandle)
                 {
-                    // The row handle is used directly as an index into the table's Rows
-                    // collection.
-                    dr = DBDataset.Tables[TableName.Receiver].Rows[mPointer[0]];
-                    dr["SELECT"] = false;
+                    // The row handle is the row's place in the grid as sorted and filtered, so
+                    // the view gives its data row, or null once the row is no longer shown.
+                    dr = gridView1.GetDataRow(mPointer[0]);
+                    if (dr != null)
+                    {
+                        dr["SELECT"] = false;
+                    }
                     mPointer[0] = iRowHandle;
                 }
             }
