@@ -896,7 +896,7 @@ namespace SolvoRio.EFTFPX.TableCenter
                 GetReceiverData(dr[0]);
                 SaveToInputFields();
                 gridView1.FocusedRowHandle = i;
-                DeleteRecord(ReceiverFields.Code.Trim().ToString());
+                DeleteRecord(ReceiverFields.Code.Trim());
                 this.InitInputFields();
             }
             else
@@ -932,20 +932,20 @@ namespace SolvoRio.EFTFPX.TableCenter
         /// </summary>
         private void SaveTableRow(DataRow dr)
         {
-            dr["CODE"] = ReceiverFields.Code.ToString().Trim();
-            dr["NAME"] = ReceiverFields.Name.ToString().Trim();
-            dr["ADDRESS1"] = ReceiverFields.Address1.ToString().Trim();
-            dr["ADDRESS2"] = ReceiverFields.Address2.ToString().Trim();
-            dr["ADDRESS3"] = ReceiverFields.Address3.ToString().Trim();
-            dr["TEL_NO"] = ReceiverFields.Tel_No.ToString().Trim();
-            dr["FAX_NO"] = ReceiverFields.Fax_No.ToString().Trim();
-            dr["CONTACT"] = ReceiverFields.Contact.ToString().Trim();
-            dr["BANK_NAME"] = ReceiverFields.Bank_Name.ToString().Trim();
-            dr["BANK_PLACE"] = ReceiverFields.Bank_Place.ToString().Trim();
-            dr["BRANCH_NO"] = ReceiverFields.Branch_No.ToString().Trim();
-            dr["BANK_ACCT"] = ReceiverFields.Bank_Acct.ToString().Trim();
-            dr["CTRL_CODE"] = ReceiverFields.Ctrl_Code.ToString().Trim();
-            dr["EDI_NO"] = ReceiverFields.EDI_No.ToString().Trim();
+            dr["CODE"] = ReceiverFields.Code.Trim();
+            dr["NAME"] = ReceiverFields.Name.Trim();
+            dr["ADDRESS1"] = ReceiverFields.Address1.Trim();
+            dr["ADDRESS2"] = ReceiverFields.Address2.Trim();
+            dr["ADDRESS3"] = ReceiverFields.Address3.Trim();
+            dr["TEL_NO"] = ReceiverFields.Tel_No.Trim();
+            dr["FAX_NO"] = ReceiverFields.Fax_No.Trim();
+            dr["CONTACT"] = ReceiverFields.Contact.Trim();
+            dr["BANK_NAME"] = ReceiverFields.Bank_Name.Trim();
+            dr["BANK_PLACE"] = ReceiverFields.Bank_Place.Trim();
+            dr["BRANCH_NO"] = ReceiverFields.Branch_No.Trim();
+            dr["BANK_ACCT"] = ReceiverFields.Bank_Acct.Trim();
+            dr["CTRL_CODE"] = ReceiverFields.Ctrl_Code.Trim();
+            dr["EDI_NO"] = ReceiverFields.EDI_No.Trim();
 
         }
 
@@ -1543,15 +1543,15 @@ namespace SolvoRio.EFTFPX.TableCenter
             // 1..3 give "065" and everything from index 6 gives "123456789", so "065123456789" (12
             // chars) is stored within the 14-char TEL_NO parameter. Text shorter than 6 chars is
             // stored as typed, since Substring(6) would throw on it.
-            ReceiverFields.Tel_No = this.txtTelNo.Text.Length >= 6 ? this.txtTelNo.Text.Substring(1, 3).ToString() + this.txtTelNo.Text.Substring(6).ToString() : this.txtTelNo.Text;
+            ReceiverFields.Tel_No = this.txtTelNo.Text.Length >= 6 ? this.txtTelNo.Text.Substring(1, 3) + this.txtTelNo.Text.Substring(6) : this.txtTelNo.Text;
             // Same stripping of the "(999)-" mask as the telephone number, e.g. "(065)-987654321"
             // becomes "065987654321".
-            ReceiverFields.Fax_No = this.txtFaxNo.Text.Length >= 6 ? this.txtFaxNo.Text.Substring(1, 3).ToString() + this.txtFaxNo.Text.Substring(6).ToString() : this.txtFaxNo.Text;
+            ReceiverFields.Fax_No = this.txtFaxNo.Text.Length >= 6 ? this.txtFaxNo.Text.Substring(1, 3) + this.txtFaxNo.Text.Substring(6) : this.txtFaxNo.Text;
             ReceiverFields.Bank_Name = this.txtBankName.Text;
             ReceiverFields.Bank_Place = this.txtBankPlace.Text;
             ReceiverFields.Branch_No = this.txtBranchNo.Text;
             ReceiverFields.Bank_Acct = this.txtAcctNo.Text;
-            ReceiverFields.Ctrl_Code = this.txtCtrlCode.Text.ToString().Trim();
+            ReceiverFields.Ctrl_Code = this.txtCtrlCode.Text.Trim();
             // TP_Name is filled from the contact person box.
             ReceiverFields.TP_Name = this.txtContact.Text;
             ReceiverFields.EDI_No = this.txtEDINo.Text;
@@ -1651,7 +1651,7 @@ namespace SolvoRio.EFTFPX.TableCenter
             int iRowHandle;
             DataRow dr;
 
-            iRowHandle = Convert.ToInt32(gridView1.FocusedRowHandle);
+            iRowHandle = gridView1.FocusedRowHandle;
             if (iRowHandle < 0)
             {
                 return;
@@ -1718,7 +1718,6 @@ namespace SolvoRio.EFTFPX.TableCenter
         /// </summary>
         public FieldName_Receiver GetFieldName_Receiver(DataSet DBDataset, string mFilterCode)
         {
-            String RecFilter;
             DataRow[] DRArray;
             FieldName_Receiver Receiver_Details = new FieldName_Receiver();
 
@@ -1726,8 +1725,7 @@ namespace SolvoRio.EFTFPX.TableCenter
 
             try
             {
-                RecFilter = mFilterCode;
-                DRArray = DBDataset.Tables[TableName.Receiver].Select(RecFilter);
+                DRArray = DBDataset.Tables[TableName.Receiver].Select(mFilterCode);
                 if (DRArray.Length > 0)
                 {
                     this.Update_ReceiverObject(DRArray[0], ref Receiver_Details);
