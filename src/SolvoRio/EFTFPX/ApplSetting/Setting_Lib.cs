@@ -205,9 +205,9 @@ namespace SolvoRio.EFTFPX.ApplSetting
 		/// </summary>
 		private void SetVariable()
 		{
-            if (ds.Tables["EFTPara"].Rows.Count > 0)
+            if (ds.Tables[TableName.EFTPara].Rows.Count > 0)
             {
-                DataRow[] dr = ds.Tables["EFTPara"].Select();
+                DataRow[] dr = ds.Tables[TableName.EFTPara].Select();
                 SysPara.Branch = dr[0]["BRANCH"].ToString();
                 SysPara.APRV_URL = dr[0]["APRV_URL"].ToString();
             }

@@ -1480,7 +1480,7 @@ namespace SolvoRio.EFTFPX.TableCenter
             // @OriginalCODE is sourced from the CODE column so UPDATE and DELETE find the row by
             // its code. The code box is disabled in edit mode, so the code is not changed through
             // this form.
-            cmd.Parameters.Add(new SqlParameter("@OriginalCODE", SqlDbType.Char, 10, "CODE"));
+            cmd.Parameters.Add(new SqlParameter("@OriginalCODE", SqlDbType.Char, FieldKey_Size.Receiver, "CODE"));
 
         }
         private void SetCommandParameter_TableColumn(ref MySqlCommand cmd)
@@ -1502,7 +1502,7 @@ namespace SolvoRio.EFTFPX.TableCenter
             cmd.Parameters.Add(new MySqlParameter("@BANK_ACCT", MySqlType.Char, 17, "BANK_ACCT"));
             cmd.Parameters.Add(new MySqlParameter("@EDI_NO", MySqlType.Char, 35, "EDI_NO"));
             cmd.Parameters.Add(new MySqlParameter("@CTRL_CODE", MySqlType.Char, 3, "CTRL_CODE"));
-            cmd.Parameters.Add(new MySqlParameter("@OriginalCODE", MySqlType.Char, 10, "CODE"));
+            cmd.Parameters.Add(new MySqlParameter("@OriginalCODE", MySqlType.Char, FieldKey_Size.Receiver, "CODE"));
         }
         private void SetCommandParameter_TableColumn(ref OleDbCommand cmd)
         {
@@ -1526,7 +1526,7 @@ namespace SolvoRio.EFTFPX.TableCenter
             // OLE DB binds parameters by position, not by name. The order added here must follow
             // the order of the "?"/@ placeholders in the INSERT and UPDATE text, with
             // @OriginalCODE last to match the WHERE clause.
-            cmd.Parameters.Add(new OleDbParameter("@OriginalCODE", OleDbType.Char, 10, "CODE"));
+            cmd.Parameters.Add(new OleDbParameter("@OriginalCODE", OleDbType.Char, FieldKey_Size.Receiver, "CODE"));
         }
         #endregion
 
