@@ -153,7 +153,7 @@ namespace SolvoRio.EFTFPX.ApplSetting
 			XmlNode node = null;
 
 
-			bool retu = true;
+			bool result = true;
 			
 			node = parent.SelectSingleNode(section);
 			if (node == null)
@@ -162,10 +162,10 @@ namespace SolvoRio.EFTFPX.ApplSetting
 			XmlNode child = node.SelectSingleNode("add[@key=\"" + entry + "\"]");
 			if (child == null)
 			{
-				retu = false;
+				result = false;
 			}
 
-			return retu;
+			return result;
 		}			
 		#region Version
 		public string SysKey

@@ -1558,24 +1558,24 @@ namespace SolvoRio.EFTFPX.TableCenter
 
         }
 
-        private void SetBackGroundColor()
+        private void SetForeGroundColor()
         {
-            Color BackColor;
-            BackColor = Color.SlateBlue;
-            this.txtReceiver.Properties.Appearance.ForeColor = BackColor;
-            this.txtName.Properties.Appearance.ForeColor = BackColor;
-            this.txtAddr1.Properties.Appearance.ForeColor = BackColor;
-            this.txtAddr2.Properties.Appearance.ForeColor = BackColor;
-            this.txtAddr3.Properties.Appearance.ForeColor = BackColor;
-            this.txtTelNo.Properties.Appearance.ForeColor = BackColor;
-            this.txtFaxNo.Properties.Appearance.ForeColor = BackColor;
-            this.txtContact.Properties.Appearance.ForeColor = BackColor;
-            this.txtBankName.Properties.Appearance.ForeColor = BackColor;
-            this.txtBankPlace.Properties.Appearance.ForeColor = BackColor;
-            this.txtBranchNo.Properties.Appearance.ForeColor = BackColor;
-            this.txtAcctNo.Properties.Appearance.ForeColor = BackColor;
-            this.txtCtrlCode.Properties.Appearance.ForeColor = BackColor;
-            this.txtEDINo.Properties.Appearance.ForeColor = BackColor;
+            Color ForeGroundColor;
+            ForeGroundColor = Color.SlateBlue;
+            this.txtReceiver.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtName.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtAddr1.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtAddr2.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtAddr3.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtTelNo.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtFaxNo.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtContact.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtBankName.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtBankPlace.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtBranchNo.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtAcctNo.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtCtrlCode.Properties.Appearance.ForeColor = ForeGroundColor;
+            this.txtEDINo.Properties.Appearance.ForeColor = ForeGroundColor;
         }
 
         /// <summary>
@@ -1640,7 +1640,7 @@ namespace SolvoRio.EFTFPX.TableCenter
                 SaveToInputFields();
                 // Fields filled from the grid are drawn in a different colour than fields typed
                 // in.
-                SetBackGroundColor();
+                SetForeGroundColor();
             }
 
             return;
@@ -1682,7 +1682,7 @@ namespace SolvoRio.EFTFPX.TableCenter
             DataRow dr1 = gridView1.GetDataRow(iRowHandle);
             GetReceiverData(dr1);
             SaveToInputFields();
-            SetBackGroundColor();
+            SetForeGroundColor();
 
             return;
         }
